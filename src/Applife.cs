@@ -50,6 +50,7 @@ namespace QuataVex
                 // GetResponse throws on connection failure or an error status, leaving
                 // ServiceBaseUrl unchanged.
                 WebResponse res = webrequest.GetResponse();
+                res.Close();
                 ServiceBaseUrl = url;
 
                 return true;

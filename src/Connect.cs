@@ -41,6 +41,7 @@ namespace QuataVex
                 // Same check as Applife.ConnectWithServer, but failures stay in the dialog rather
                 // than being rethrown.
                 WebResponse res = webrequest.GetResponse();
+                res.Close();
                 Applife.ServiceBaseUrl = url;
 
                 this.Close();

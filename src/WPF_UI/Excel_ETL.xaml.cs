@@ -106,6 +106,23 @@ namespace QuataVex.WPF_UI
                 System.Windows.MessageBox.Show("Unable to return data. Please ensure that you select a valid workbook" + ex.StackTrace);
             }
         }
+        /// <summary>
+        /// Adds a sheet named after the selected table and binds the table's rows to a list object
+        /// of the same name, which Upload reads back.
+        /// </summary>
+        private void DownloadData()
+        {
+            QuataVex.APIGateway.WebAPI myWebAPIProxy = new QuataVex.APIGateway.WebAPI();
+            string tableName = cmbSourceData.SelectedValue.ToString();
+            DataTable dataTable = ConvertJsonToDatatable(myWebAPIProxy.GetData(myWebAPIProxy.apiETL_Excel, tableName));
+
+            Excel.Worksheet newSheet = Globals.ThisAddIn.Application.ActiveWorkbook.Worksheets.Add();
+            newSheet.Name = tableName;
+            Microsoft.Office.Tools.Excel.Worksheet sheet = Globals.Factory.GetVstoObject(newSheet);
+            Microsoft.Office.Tools.Excel.ListObject listObject = sheet.Controls.AddListObject(sheet.Range["$A$1"], tableName);
+            listObject.SetDataBinding(dataTable);
+        }
+
         private void btnRefreshData_Click(object sender, RoutedEventArgs e)
         {
             try

@@ -1,4 +1,3 @@
-using Excel_AddIn.ApplicationCore;
 using System;
 using System.Windows;
 using System.Windows.Controls;
