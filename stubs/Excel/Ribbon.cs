@@ -49,23 +49,50 @@ namespace Microsoft.Office.Tools.Ribbon
 
     public class RibbonFactory
     {
-        public RibbonTab CreateRibbonTab() { return new RibbonTab(); }
+        public RibbonTab CreateRibbonTab()
+        {
+            return new RibbonTab();
+        }
 
-        public RibbonGroup CreateRibbonGroup() { return new RibbonGroup(); }
+        public RibbonGroup CreateRibbonGroup()
+        {
+            return new RibbonGroup();
+        }
 
-        public RibbonButton CreateRibbonButton() { return new RibbonButton(); }
+        public RibbonButton CreateRibbonButton()
+        {
+            return new RibbonButton();
+        }
 
-        public RibbonButtonGroup CreateRibbonButtonGroup() { return new RibbonButtonGroup(); }
+        public RibbonButtonGroup CreateRibbonButtonGroup()
+        {
+            return new RibbonButtonGroup();
+        }
 
-        public RibbonComboBox CreateRibbonComboBox() { return new RibbonComboBox(); }
+        public RibbonComboBox CreateRibbonComboBox()
+        {
+            return new RibbonComboBox();
+        }
 
-        public RibbonGallery CreateRibbonGallery() { return new RibbonGallery(); }
+        public RibbonGallery CreateRibbonGallery()
+        {
+            return new RibbonGallery();
+        }
 
-        public RibbonMenu CreateRibbonMenu() { return new RibbonMenu(); }
+        public RibbonMenu CreateRibbonMenu()
+        {
+            return new RibbonMenu();
+        }
 
-        public RibbonSeparator CreateRibbonSeparator() { return new RibbonSeparator(); }
+        public RibbonSeparator CreateRibbonSeparator()
+        {
+            return new RibbonSeparator();
+        }
 
-        public RibbonLabel CreateRibbonLabel() { return new RibbonLabel(); }
+        public RibbonLabel CreateRibbonLabel()
+        {
+            return new RibbonLabel();
+        }
     }
 
     public class RibbonControl
