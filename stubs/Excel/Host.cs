@@ -27,11 +27,6 @@ namespace ExcelHost
         public List<RibbonBase> Ribbons { get; private set; }
 
         /// <summary>
-        /// What Startup threw, if anything; the host goes on without it.
-        /// </summary>
-        public Exception StartupError { get; private set; }
-
-        /// <summary>
         /// Creates the add-in class and every ribbon found in the assembly, raises each ribbon's
         /// Load, then the add-in's Startup.
         /// </summary>
@@ -71,7 +66,6 @@ namespace ExcelHost
             }
             catch (Exception ex)
             {
-                host.StartupError = ex;
                 Console.WriteLine("Startup failed: " + ex);
             }
             return host;

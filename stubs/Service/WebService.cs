@@ -58,11 +58,6 @@ namespace Service
             }) { IsBackground = true }.Start();
         }
 
-        public void Stop()
-        {
-            listener.Close();
-        }
-
         private void Handle(HttpListenerContext context)
         {
             HttpListenerRequest request = context.Request;
