@@ -92,26 +92,26 @@ namespace QuataVex
 
             var ODBCCon = cmgr.GetConnection(wb);
             // Targets the MSOLAP provider on the local machine with Windows integrated security;
-            // every non-ODBC connection gets this same string.
+            // every ODBC and OLE DB connection gets this same string.
             var ConString = "OLEDB;Provider=MSOLAP.4;Integrated Security=SSPI;Persist Security Info=True;Initial Catalog=NAME;Data Source=localhost;MDX Compatibility=1;Safety Options=2;MDX Missing Member Mode=Error";            
             
             foreach (WorkbookConnection cn in wb.Connections )
             {
-                // The enum is compared by its name, so any type other than ODBC, not only OLE DB,
-                // goes to the else branch.
+                // The enum is compared by its name; text, web and other connections are left as
+                // they are.
                 if (cn.Type.ToString() == "xlConnectionTypeODBC" )
                 {
-                    cn.ODBCConnection.Connection = ODBCCon;                    
+                    cn.ODBCConnection.Connection = ConString;                    
                 }
-                else
+                else if (cn.Type == XlConnectionType.xlConnectionTypeOLEDB)
                 {
-                    // The connection is opened before its string is replaced, and the new string
-                    // is written back through the same OLEDBConnection object.
-                    cn.OLEDBConnection.MakeConnection();
+                    // The new string is written back through the same OLEDBConnection object, and
+                    // the connection is opened on it once replaced.
                     var ocn = cn.OLEDBConnection;
 
                     ocn.Connection = ConString;
                     cn.OLEDBConnection.Connection = ocn.Connection;
+                    cn.OLEDBConnection.MakeConnection();
                 }
             }
 
@@ -119,9 +119,9 @@ namespace QuataVex
             // strings.
             wb.RefreshAll();
 
-            foreach ( var cn in ODBCCon )
+            foreach ( var cn in ODBCCon.Where(c => c.Type == XlConnectionType.xlConnectionTypeOLEDB || c.Type == XlConnectionType.xlConnectionTypeODBC) )
             {
-                MessageBox.Show(" Pivote connection  : " + cn.OLEDBConnection.Connection);
+                MessageBox.Show(" Pivote connection  : " + (cn.Type == XlConnectionType.xlConnectionTypeODBC ? cn.ODBCConnection.Connection : cn.OLEDBConnection.Connection));
             }
 
             

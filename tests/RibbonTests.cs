@@ -83,19 +83,20 @@ namespace QuataVex.Tests
         }
 
         [Fact]
-        public void PivotDetect_PointsEveryNonOdbcConnectionAtOlap()
+        public void PivotDetect_PointsOleDbAndOdbcConnectionsAtOlap()
         {
             RbnData ribbon;
             AddInHost host = Harness.Load(out ribbon);
             Workbook workbook = host.Application.ActiveWorkbook;
             new ConnectionsManager().AddFriendsConnection(workbook);
             WorkbookConnection odbc = workbook.Connections.Add("Sales", "", "ODBC;DSN=Sales", "SELECT 1", XlCmdType.xlCmdSql);
+            workbook.Connections.Add("Rates", "", "TEXT;rates.csv", "", XlCmdType.xlCmdSql);
 
             var shown = Harness.Answering(ribbon.btnPvtdetect.PerformClick);
 
-            Assert.EndsWith(": 2", shown.First());
+            Assert.EndsWith(": 3", shown.First());
             Assert.StartsWith("OLEDB;Provider=MSOLAP.4;", (string)workbook.Connections.First().OLEDBConnection.Connection);
-            Assert.Equal("ODBC;DSN=Sales", odbc.OLEDBConnection.Connection);
+            Assert.StartsWith("OLEDB;Provider=MSOLAP.4;", (string)odbc.ODBCConnection.Connection);
             Assert.Equal(3, shown.Count);
         }
 

@@ -15,7 +15,8 @@ namespace Microsoft.Office.Interop.Excel
     public enum XlConnectionType
     {
         xlConnectionTypeOLEDB = 1,
-        xlConnectionTypeODBC = 2
+        xlConnectionTypeODBC = 2,
+        xlConnectionTypeTEXT = 4
     }
 
     public enum XlCmdType
@@ -292,7 +293,7 @@ namespace Microsoft.Office.Interop.Excel
     public class Connections : List<WorkbookConnection>
     {
         /// <summary>
-        /// The connection string's prefix ("ODBC;" or "OLEDB;") gives the connection's type.
+        /// The connection string's prefix ("ODBC;", "TEXT;" or "OLEDB;") gives the connection's type.
         /// </summary>
         public WorkbookConnection Add(string name, string description, object connectionString, object commandText, object lCmdtype)
         {
@@ -310,18 +311,41 @@ namespace Microsoft.Office.Interop.Excel
         {
             this.connections = connections;
             Name = name;
-            Type = connectionString.StartsWith("ODBC;") ? XlConnectionType.xlConnectionTypeODBC : XlConnectionType.xlConnectionTypeOLEDB;
-            OLEDBConnection = new OLEDBConnection { Connection = connectionString };
-            ODBCConnection = new ODBCConnection { Connection = connectionString };
+            Type = connectionString.StartsWith("ODBC;") ? XlConnectionType.xlConnectionTypeODBC
+                : connectionString.StartsWith("TEXT;") ? XlConnectionType.xlConnectionTypeTEXT : XlConnectionType.xlConnectionTypeOLEDB;
+            oledbConnection = new OLEDBConnection { Connection = connectionString };
+            odbcConnection = new ODBCConnection { Connection = connectionString };
         }
+
+        private readonly OLEDBConnection oledbConnection;
+
+        private readonly ODBCConnection odbcConnection;
 
         public string Name { get; set; }
 
         public XlConnectionType Type { get; private set; }
 
-        public OLEDBConnection OLEDBConnection { get; private set; }
+        /// <summary>
+        /// Like Excel, only a connection of that type answers; any other throws.
+        /// </summary>
+        public OLEDBConnection OLEDBConnection
+        {
+            get { return Of(XlConnectionType.xlConnectionTypeOLEDB, oledbConnection); }
+        }
 
-        public ODBCConnection ODBCConnection { get; private set; }
+        public ODBCConnection ODBCConnection
+        {
+            get { return Of(XlConnectionType.xlConnectionTypeODBC, odbcConnection); }
+        }
+
+        private T Of<T>(XlConnectionType type, T connection)
+        {
+            if (Type != type)
+            {
+                throw new COMException("The connection is not of type " + type + ".");
+            }
+            return connection;
+        }
 
         public void Delete()
         {
@@ -329,9 +353,18 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
+    /// <summary>
+    /// Connection takes a string; any other object fails as the COM call does.
+    /// </summary>
     public class OLEDBConnection
     {
-        public object Connection { get; set; }
+        private string connection;
+
+        public object Connection
+        {
+            get { return connection; }
+            set { connection = (string)value; }
+        }
 
         public void MakeConnection()
         {
@@ -340,6 +373,12 @@ namespace Microsoft.Office.Interop.Excel
 
     public class ODBCConnection
     {
-        public object Connection { get; set; }
+        private string connection;
+
+        public object Connection
+        {
+            get { return connection; }
+            set { connection = (string)value; }
+        }
     }
 }
