@@ -128,7 +128,7 @@ namespace QuataVex.WPF_UI
             try
             {
                 // Refresh deletes the active sheet only when its name equals the selected table,
-                // then downloads it again; any error is silently ignored.
+                // then downloads it again; any error is shown.
                 Excel.Worksheet oSheet = Globals.ThisAddIn.Application.ActiveWorkbook.ActiveSheet;
                 if (cmbSourceData.SelectedValue.ToString() == oSheet.Name)
                 {
@@ -136,8 +136,9 @@ namespace QuataVex.WPF_UI
                     DownloadData();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Windows.MessageBox.Show("Unable to refresh data. Please ensure that you select a valid table : " + ex.Message);
             }
         }
 
@@ -179,9 +180,6 @@ namespace QuataVex.WPF_UI
             catch (Exception ex)
             {
                 lblResult.Text = "Data save failed in DW Satging for : " + ex.StackTrace;
-                // Rethrows after showing the stack trace, so the exception still leaves the click
-                // handler.
-                throw;
             }
 
         }
