@@ -52,7 +52,7 @@ namespace QuataVex.Tests
         {
             Applife.ConnectWithServer(Harness.ServiceUrl);
             var api = new WebAPI();
-            string table = "Sheet" + Guid.NewGuid().ToString("N");
+            string table = "R&D Sheet" + Guid.NewGuid().ToString("N");
 
             Post(api, table, "REFRESH", 2);
             JObject listed = JArray.Parse(api.GetData(api.apiETL_Excel)).Children<JObject>().Single(t => (string)t["DW_StagingTableName"] == table);

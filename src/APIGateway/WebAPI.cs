@@ -42,16 +42,15 @@ namespace QuataVex.APIGateway
         {
             string apiLoc = ep.uriString;
             // The id always takes the "?" slot; later query pairs then join with "&".
-            if (!String.IsNullOrWhiteSpace(id)) apiLoc += "?id=" + id;
+            if (!String.IsNullOrWhiteSpace(id)) apiLoc += "?id=" + Uri.EscapeDataString(id);
 
             if(queryString!=null)
             {
 
                 foreach (var item in queryString)
                 {
-                    // Keys and values go into the URL as given, without escaping, so a value
-                    // holding "&" or "=" splits into extra parameters.
-                    apiLoc += (apiLoc.Contains("?") ? "&" : "?") + item.Key + "=" + item.Value;
+                    // Keys and values are escaped, so a value holding "&" or "=" stays one value.
+                    apiLoc += (apiLoc.Contains("?") ? "&" : "?") + Uri.EscapeDataString(item.Key) + "=" + Uri.EscapeDataString(item.Value);
                 }
             }
 
@@ -93,14 +92,14 @@ namespace QuataVex.APIGateway
         public string PostData(WebAPIEndPoint ep, string inputData, string id = null, Dictionary<string, string> queryString = null)
         {
             string apiLoc = ep.uriString;
-            if (!String.IsNullOrWhiteSpace(id)) apiLoc += "?id=" + id;
+            if (!String.IsNullOrWhiteSpace(id)) apiLoc += "?id=" + Uri.EscapeDataString(id);
 
             if (queryString != null)
             {
 
                 foreach (var item in queryString)
                 {
-                    apiLoc += (apiLoc.Contains("?") ? "&" : "?") + item.Key + "=" + item.Value;
+                    apiLoc += (apiLoc.Contains("?") ? "&" : "?") + Uri.EscapeDataString(item.Key) + "=" + Uri.EscapeDataString(item.Value);
                 }
             }
 
