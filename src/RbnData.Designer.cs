@@ -25,8 +25,8 @@ namespace QuataVex
             this.groupDebug = this.Factory.CreateRibbonGroup();
             this.btnConnect = this.Factory.CreateRibbonButton();
             this.btnPvtdetect = this.Factory.CreateRibbonButton();
-            this.button1 = this.Factory.CreateRibbonButton();
-            this.button3 = this.Factory.CreateRibbonButton();
+            this.btnAbout = this.Factory.CreateRibbonButton();
+            this.btnShowConnection = this.Factory.CreateRibbonButton();
             this.separator1 = this.Factory.CreateRibbonSeparator();
             this.lblConnection = this.Factory.CreateRibbonLabel();
             this.grpWB = this.Factory.CreateRibbonGroup();
@@ -81,8 +81,8 @@ namespace QuataVex
             // 
             this.groupDebug.Items.Add(this.btnConnect);
             this.groupDebug.Items.Add(this.btnPvtdetect);
-            this.groupDebug.Items.Add(this.button1);
-            this.groupDebug.Items.Add(this.button3);
+            this.groupDebug.Items.Add(this.btnAbout);
+            this.groupDebug.Items.Add(this.btnShowConnection);
             this.groupDebug.Items.Add(this.separator1);
             this.groupDebug.Items.Add(this.lblConnection);
             this.groupDebug.Label = "Debug";
@@ -100,17 +100,17 @@ namespace QuataVex
             this.btnPvtdetect.Name = "btnPvtdetect";
             this.btnPvtdetect.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.btnPvtdetect_Click);
             // 
-            // button1
+            // btnAbout
             // 
-            this.button1.Label = "About";
-            this.button1.Name = "button1";
-            this.button1.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.button1_Click);
+            this.btnAbout.Label = "About";
+            this.btnAbout.Name = "btnAbout";
+            this.btnAbout.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.btnAbout_Click);
             // 
-            // button3
+            // btnShowConnection
             // 
-            this.button3.Label = "Connection";
-            this.button3.Name = "button3";
-            this.button3.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.button2_Click);
+            this.btnShowConnection.Label = "Connection";
+            this.btnShowConnection.Name = "btnShowConnection";
+            this.btnShowConnection.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.btnShowConnection_Click);
             // 
             // separator1
             // 
@@ -387,13 +387,13 @@ namespace QuataVex
         internal Microsoft.Office.Tools.Ribbon.RibbonMenu menuPackageListForWB;
         internal Microsoft.Office.Tools.Ribbon.RibbonButtonGroup buttonGroup6;
         internal Microsoft.Office.Tools.Ribbon.RibbonButton btnPackagesConfig;
-        internal Microsoft.Office.Tools.Ribbon.RibbonButton button3;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnShowConnection;
         internal Microsoft.Office.Tools.Ribbon.RibbonButton btnSSASConfig;
         internal Microsoft.Office.Tools.Ribbon.RibbonSeparator separator1;
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup groupDebug;
         internal Microsoft.Office.Tools.Ribbon.RibbonButton btnConnect;
         internal Microsoft.Office.Tools.Ribbon.RibbonButton btnPvtdetect;
-        internal Microsoft.Office.Tools.Ribbon.RibbonButton button1;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnAbout;
         internal Microsoft.Office.Tools.Ribbon.RibbonLabel lblConnection;
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup grpWB;
         internal Microsoft.Office.Tools.Ribbon.RibbonSeparator separator2;

@@ -191,13 +191,13 @@ namespace QuataVex
             Applife.Browser.Focus();            
         }
 
-        private void button1_Click(object sender, RibbonControlEventArgs e)
+        private void btnAbout_Click(object sender, RibbonControlEventArgs e)
         {
             var frm = new AboutBoxLanrirel();
             frm.ShowDialog();
         }
 
-        private void button2_Click(object sender, RibbonControlEventArgs e)
+        private void btnShowConnection_Click(object sender, RibbonControlEventArgs e)
         {
             if (Applife.ServiceBaseUrl != null)            
                 MessageBox.Show(Applife.ServiceBaseUrl.AbsoluteUri);

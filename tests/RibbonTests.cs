@@ -33,10 +33,10 @@ namespace QuataVex.Tests
         {
             RbnData ribbon;
             Harness.Load(out ribbon);
-            Assert.Equal(new[] { "Not connected" }, Harness.Answering(ribbon.button3.PerformClick));
+            Assert.Equal(new[] { "Not connected" }, Harness.Answering(ribbon.btnShowConnection.PerformClick));
 
             Applife.ConnectWithServer(Harness.ServiceUrl);
-            Assert.Equal(new[] { Harness.ServiceUrl }, Harness.Answering(ribbon.button3.PerformClick));
+            Assert.Equal(new[] { Harness.ServiceUrl }, Harness.Answering(ribbon.btnShowConnection.PerformClick));
         }
 
         [Fact]
@@ -44,7 +44,7 @@ namespace QuataVex.Tests
         {
             RbnData ribbon;
             Harness.Load(out ribbon);
-            Assert.Equal(new[] { "AboutBoxLanrirel" }, Harness.Answering(ribbon.button1.PerformClick));
+            Assert.Equal(new[] { "AboutBoxLanrirel" }, Harness.Answering(ribbon.btnAbout.PerformClick));
         }
 
         [Fact]
