@@ -86,31 +86,26 @@ namespace QuataVex
 
             var wb = Applife.ExcelApp.ActiveWorkbook;
             var pc = Applife.ExcelApp.ActiveWorkbook.PivotCaches();            
-            var pivotCach = pc.Create(XlPivotTableSourceType.xlExternal, Type.Missing, Type.Missing);
+            pc.Create(XlPivotTableSourceType.xlExternal, Type.Missing, Type.Missing);
 
             var cmgr =  new ConnectionsManager();
 
-            var ODBCCon = cmgr.GetConnection(wb);
+            var connections = cmgr.GetConnection(wb);
             // Targets the MSOLAP provider on the local machine with Windows integrated security;
             // every ODBC and OLE DB connection gets this same string.
-            var ConString = "OLEDB;Provider=MSOLAP.4;Integrated Security=SSPI;Persist Security Info=True;Initial Catalog=NAME;Data Source=localhost;MDX Compatibility=1;Safety Options=2;MDX Missing Member Mode=Error";            
+            var olapConnectionString = "OLEDB;Provider=MSOLAP.4;Integrated Security=SSPI;Persist Security Info=True;Initial Catalog=NAME;Data Source=localhost;MDX Compatibility=1;Safety Options=2;MDX Missing Member Mode=Error";            
             
             foreach (WorkbookConnection cn in wb.Connections )
             {
-                // The enum is compared by its name; text, web and other connections are left as
-                // they are.
-                if (cn.Type.ToString() == "xlConnectionTypeODBC" )
+                // Text, web and other connections are left as they are.
+                if (cn.Type == XlConnectionType.xlConnectionTypeODBC)
                 {
-                    cn.ODBCConnection.Connection = ConString;                    
+                    cn.ODBCConnection.Connection = olapConnectionString;
                 }
                 else if (cn.Type == XlConnectionType.xlConnectionTypeOLEDB)
                 {
-                    // The new string is written back through the same OLEDBConnection object, and
-                    // the connection is opened on it once replaced.
-                    var ocn = cn.OLEDBConnection;
-
-                    ocn.Connection = ConString;
-                    cn.OLEDBConnection.Connection = ocn.Connection;
+                    // The connection is opened once its string is replaced.
+                    cn.OLEDBConnection.Connection = olapConnectionString;
                     cn.OLEDBConnection.MakeConnection();
                 }
             }
@@ -119,15 +114,10 @@ namespace QuataVex
             // strings.
             wb.RefreshAll();
 
-            foreach ( var cn in ODBCCon.Where(c => c.Type == XlConnectionType.xlConnectionTypeOLEDB || c.Type == XlConnectionType.xlConnectionTypeODBC) )
+            foreach ( var cn in connections.Where(c => c.Type == XlConnectionType.xlConnectionTypeOLEDB || c.Type == XlConnectionType.xlConnectionTypeODBC) )
             {
                 MessageBox.Show(" Pivote connection  : " + (cn.Type == XlConnectionType.xlConnectionTypeODBC ? cn.ODBCConnection.Connection : cn.OLEDBConnection.Connection));
             }
-
-            
-            Microsoft.Office.Interop.Excel.Worksheet newWorksheet = wb.Worksheets[1];
-            Microsoft.Office.Interop.Excel.PivotTables pivotTables = newWorksheet.PivotTables(System.Reflection.Missing.Value);
-            Microsoft.Office.Interop.Excel.Range firstPvCell = newWorksheet.Cells[5, 1];
         }
 
         private static IEnumerable<PivotCache> GetPivotCaches(Microsoft.Office.Tools.Excel.Workbook workbook)
@@ -163,7 +153,7 @@ namespace QuataVex
                 // The full local path goes into the details the form collected, and these travel
                 // with the upload.
                 frm.WBDetail.FileName = fileName;
-                string res1 = wbD.UploadWB(fileName, frm.WBDetail);
+                wbD.UploadWB(fileName, frm.WBDetail);
 
                 MessageBox.Show("Workbook saved successfuly!");
             }
@@ -252,10 +242,9 @@ namespace QuataVex
         #region Start Debug
         private void btnSave_Click(object sender, RibbonControlEventArgs e)
         {
-            var urlBase = Applife.ServiceBaseUrl.AbsoluteUri;
             RibbonButton btn = (RibbonButton)sender;
             // The button's Tag selects what PivotDetect saves; a null Tag makes ToString throw.
-            PivotDetect.ActivatePivotSave(((RibbonButton)sender).Tag.ToString());            
+            PivotDetect.ActivatePivotSave(btn.Tag.ToString());            
         }
 
         private void btnEdit_Click(object sender, RibbonControlEventArgs e)
