@@ -203,14 +203,13 @@ namespace QuataVex
         {
 
             var activeWBk = Applife.ExcelApp.ActiveWorkbook;
-            // Reading VBProject throws unless Excel trusts programmatic access to the VBA project.
-            Microsoft.Vbe.Interop.VBProject VBP = activeWBk.VBProject;
 
             System.Text.StringBuilder CodeString = new System.Text.StringBuilder();
             // Builds a one-line VBA Sub, with "\n" separating the code lines.
             CodeString.Append("Sub buttonName_Click()\n");
             CodeString.Append("\tmsgbox \"buttonName\"\n");
             CodeString.Append("End Sub");
+            // Reading VBProject throws unless Excel trusts programmatic access to the VBA project.
             Microsoft.Vbe.Interop.VBComponents components = activeWBk.VBProject.VBComponents;
             Microsoft.Vbe.Interop.VBComponent component;
 
