@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using System.Web.Script.Serialization;
 using System.Net;
 
 
@@ -54,33 +53,26 @@ namespace QuataVex.APIGateway
                 }
             }
 
-            var jss = new JavaScriptSerializer();
-            var json = jss.Serialize(queryString);
-            
             var client = new WebClient();
             client.Headers["Content-type"] = "application/json";
             client.Encoding = Encoding.UTF8;
             // Blocks the calling thread until the whole response arrives; HTTP errors surface as
             // WebException.
-            var ret = client.DownloadString(apiLoc);
-            return ret;
+            return client.DownloadString(apiLoc);
 
         }
 
 
         /// <summary>
-        /// Always reads the wb endpoint; input is serialized but never sent.
+        /// Always reads the wb endpoint; input is never sent.
         /// </summary>
         public string GetData( object input)
         {
             string apiLoc = WBapi.uriString;
-            var jss = new JavaScriptSerializer();
-            var json= jss.Serialize(input);
             var client = new WebClient();
             client.Headers["Content-type"] = "application/json";
             client.Encoding = Encoding.UTF8;
-            var ret = client.DownloadString(apiLoc);
-            return ret;
+            return client.DownloadString(apiLoc);
 
         }
 
@@ -106,7 +98,6 @@ namespace QuataVex.APIGateway
             WebClient wc = new WebClient();
             wc.Headers["Content-type"] = "application/json";
             wc.Encoding = Encoding.UTF8;
-            var json = Newtonsoft.Json.JsonConvert.SerializeObject(inputData);
             wc.UploadString(apiLoc, "POST", inputData);
 
             return "";
@@ -121,12 +112,12 @@ namespace QuataVex.APIGateway
                  // Sends this header with the request to the wb endpoint.
                  client.Headers.Add("X-FORMS_BASED_AUTH_ACCEPTED", "f");
                 var uri = WBapi.uriString + "/" +  id;
-                string hourFileName = GlobalSettings.WorkbookWorkingDir;
+                string workingDir = GlobalSettings.WorkbookWorkingDir;
                 // The "hh" 12-hour clock plus "tt" keeps morning and evening names apart, e.g.
                 // 20240105083012PM.xls; two downloads within one second share a name and the
                 // second overwrites the first.
                 string datePart = DateTime.Now.ToString("yyyyMMddhhmmsstt") + ".xls";
-                 var filename = hourFileName + "/" + datePart;
+                 var filename = workingDir + "/" + datePart;
 
                 client.DownloadFile(uri, filename);
                 return filename;
@@ -138,7 +129,7 @@ namespace QuataVex.APIGateway
    public class WebAPIEndPoint
     {
         public string uri { get; set; }
-        public string uriString { get { return uri.ToString(); } }
+        public string uriString { get { return uri; } }
 
 
     }
