@@ -78,7 +78,7 @@ namespace QuataVex
         {
             this.ForeColor = System.Drawing.Color.Red;
             this.FontHeight = 84;
-            this.Font = new System.Drawing.Font("Arial", (float)(12), System.Drawing.FontStyle.Bold);
+            this.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
             Icon = QuataVex.Resources.ResourceImages.Logo_BG;
             this.BackgroundImage = ResourceImages.bgstrip_lightblue;
             this.BackgroundImageLayout = ImageLayout.Stretch;

@@ -33,7 +33,7 @@ namespace QuataVex
             {
                 // Whatever is typed into the box is used, not just the listed servers; a malformed
                 // URL is caught below and its message shown.
-                Uri url = new Uri(cmbConnectionLink.Text.ToString());
+                Uri url = new Uri(cmbConnectionLink.Text);
                 HttpWebRequest webrequest = (HttpWebRequest)HttpWebRequest.Create(url);
                 webrequest.AllowAutoRedirect = false;
                 webrequest.Method = "GET";

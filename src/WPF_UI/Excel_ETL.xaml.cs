@@ -153,8 +153,6 @@ namespace QuataVex.WPF_UI
             {
                         Microsoft.Office.Tools.Excel.Worksheet sheet = Globals.Factory.GetVstoObject(Globals.ThisAddIn.Application.ActiveWorkbook.ActiveSheet);
                         Microsoft.Office.Tools.Excel.ListObject tmpTable = null;
-                        // This range is never used.
-                        Excel.Range range = sheet.Range["$A$1:$D$4"];
                         string sheetName = sheet.Name;
                         
                         tmpTable = (Microsoft.Office.Tools.Excel.ListObject)sheet.Controls[sheet.Name];
@@ -172,7 +170,7 @@ namespace QuataVex.WPF_UI
                         // option is selected.
                         var Mode = rdoRefresh.IsChecked.GetValueOrDefault(false) ? "REFRESH" : "APPEND";
                         parameters.Add("UploadMode", Mode);
-                        var response = myWebAPIProxy.PostData(myWebAPIProxy.apiETL_Excel, upload_json, sheetName, parameters);
+                        myWebAPIProxy.PostData(myWebAPIProxy.apiETL_Excel, upload_json, sheetName, parameters);
                     
                         this.lblResult.Text = "Data saved in DW Satging for : " + sheet.Name;
                         System.Windows.Forms.MessageBox.Show("Data saved in DW Satging for : " + sheet.Name);

@@ -54,10 +54,10 @@ namespace QuataVex.WPF_UI
         {
             try
             {
-                Applife.ConnectWithServer(cmbConnectionLink.Text.ToString());
+                Applife.ConnectWithServer(cmbConnectionLink.Text);
                 
                 //Save Last Login
-                ExcelSetting.Default.LastLoginURL0 = cmbConnectionLink.Text.ToString();
+                ExcelSetting.Default.LastLoginURL0 = cmbConnectionLink.Text;
                 ExcelSetting.Default.Save();
 
                 FormsWindow.Close();
